@@ -459,11 +459,77 @@ namespace WinFormsAppXMLDocSpesa
             return Convert.ToBase64String(_encrypted);
         }
 
+        /// <summary>
+        /// Cifra una stringa in modo reversibile con DecryptSicurityStr
+        /// </summary>
+        private string CryptSicurityStr(string s)
+        {
+            return DataCrypter.EncryptString(s);
+        }
+
+        /// <summary>
+        /// Decifra una stringa cifrata con CryptSicurityStr
+        /// </summary>
+        private string DecryptSicurityStr(string s)
+        {
+            return DataCrypter.DecryptString(s);
+        }
+
         #endregion
 
         #endregion
 
         #region Procedure senza accessi a file di testo -----------------
+
+        /// <summary>
+        /// Punta i servizi del Sistema TS agli indirizzi dell'ambiente di test
+        /// </summary>
+        private void ImpostaUrlPerTest()
+        {
+            ImpostaUrlServizi("https://invioSS730pTest.sanita.finanze.it");
+        }
+
+        /// <summary>
+        /// Punta i servizi del Sistema TS agli indirizzi dell'ambiente di produzione
+        /// </summary>
+        private void ImpostaUrlPerProduzione()
+        {
+            ImpostaUrlServizi("https://invioSS730p.sanita.finanze.it");
+        }
+
+        /// <summary>
+        /// I due ambienti hanno gli stessi percorsi su host diversi
+        /// </summary>
+        private void ImpostaUrlServizi(string sHost)
+        {
+            _invioServizio730.Url = sHost + "/InvioTelematicoSS730pMtomWeb/InvioTelematicoSS730pMtomPort";
+            _esito.Url = sHost + "/EsitoStatoInviiWEB/EsitoInvioDatiSpesa730ServicePort";
+            _dettaglioErrori730Service.Url = sHost + "/DettaglioErrori730Web/DettaglioErrori730Port";
+            _ricevutePdfDoc730.Url = sHost + "/Ricevute730ServiceWeb/ricevutePdf";
+        }
+
+        /// <summary>
+        /// Riempie la combo con le regioni e le province autonome nella forma "NOME - CODICE"
+        /// </summary>
+        private void PopolaComboCodiceRegione()
+        {
+            cmbBoxCodiceRegione.Items.AddRange(new object[] {
+                "PIEMONTE - 010", "VALLE D'AOSTA - 020", "LOMBARDIA - 030", "PROV. AUTON. BOLZANO - 041",
+                "PROV. AUTON. TRENTO - 042", "VENETO - 050", "FRIULI VENEZIA GIULIA - 060", "LIGURIA - 070",
+                "EMILIA ROMAGNA - 080", "TOSCANA - 090", "UMBRIA - 100", "MARCHE - 110", "LAZIO - 120",
+                "ABRUZZO - 130", "MOLISE - 140", "CAMPANIA - 150", "PUGLIA - 160", "BASILICATA - 170",
+                "CALABRIA - 180", "SICILIA - 190", "SARDEGNA - 200" });
+        }
+
+        /// <summary>
+        /// La ricerca per numero di protocollo abilita il campo del protocollo, quella per data le due date
+        /// </summary>
+        private void rdBtnNroProtocollo_CheckedChanged(object sender, EventArgs e)
+        {
+            txtNroProtocollo.Enabled = rdBtnNroProtocollo.Checked;
+            dateTimePkrDal.Enabled = !rdBtnNroProtocollo.Checked;
+            dateTimePkrAl.Enabled = !rdBtnNroProtocollo.Checked;
+        }
 
         /// <summary>
         /// Copies what is on screen into the test-environment fields, which SalvaParametri then
