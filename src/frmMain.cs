@@ -529,6 +529,15 @@ namespace WinFormsAppXMLDocSpesa
             txtNroProtocollo.Enabled = rdBtnNroProtocollo.Checked;
             dateTimePkrDal.Enabled = !rdBtnNroProtocollo.Checked;
             dateTimePkrAl.Enabled = !rdBtnNroProtocollo.Checked;
+            SalvaParametri();
+        }
+
+        /// <summary>
+        /// Salva i parametri a ogni modifica dei controlli che SalvaParametri scrive nel file
+        /// </summary>
+        private void ParametroModificato(object sender, EventArgs e)
+        {
+            SalvaParametri();
         }
 
         /// <summary>
