@@ -681,7 +681,7 @@ namespace WinFormsAppXMLDocSpesa
                 _rawDataCertificato = ReadFile(txtNomeCeritificato_Invio.Text);
                 try
                 {
-                    _cert.Import(_rawDataCertificato);
+                    _cert = new X509Certificate2(_rawDataCertificato);
                 }
                 catch
                 {

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Threading;
 using System.Windows.Forms;
 using WinFormsAppXMLDocSpesa.DettaglioErrori;
@@ -11,10 +12,9 @@ namespace WinFormsAppXMLDocSpesa.Tests
 {
     public class AvvioTests : TestConForm
     {
-        static string Esegui(string sProgramma, string sArgomenti, Action<ProcessStartInfo> imposta = null)
+        static string Esegui(string sProgramma, string sArgomenti)
         {
             ProcessStartInfo info = new ProcessStartInfo(sProgramma, sArgomenti) { UseShellExecute = false, RedirectStandardOutput = true };
-            imposta?.Invoke(info);
             using (Process p = Process.Start(info))
             {
                 string sUscita = p.StandardOutput.ReadToEnd();
@@ -26,7 +26,7 @@ namespace WinFormsAppXMLDocSpesa.Tests
         [Fact]
         public void Avvio_MostraLAvvisoDiAggiornamentoEdEsce()
         {
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + typeof(frmMain).Assembly.Location + "\"") { UseShellExecute = false };
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WinFormsAppXMLDocSpesa.exe") + "\"") { UseShellExecute = false };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             using (Process programma = Process.Start(info))
             {
