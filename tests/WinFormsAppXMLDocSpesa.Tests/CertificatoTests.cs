@@ -20,14 +20,15 @@ namespace WinFormsAppXMLDocSpesa.Tests
             // Come frmMain_Load: legge il file e crea il certificato dai suoi byte.
             byte[] rawDataCertificato = (byte[])Chiama(form, "ReadFile", FileCertificato);
             Imposta(form, "_rawDataCertificato", rawDataCertificato);
-            Imposta(form, "_cert", new X509Certificate2(rawDataCertificato));
+            X509Certificate2 cert = new X509Certificate2(rawDataCertificato);
+            Imposta(form, "_cert", cert);
             Imposta(form, "_sCodFisc", "RSSMRA80A01H501U");
             Imposta(form, "_sPincodeInviante", "9876543210");
             Imposta(form, "_sUser", "UTENTEPROVA");
             Imposta(form, "_sPassword", "PasswordProva");
 
             Chiama(form, "ImpostaConfigurazioneEdCredenziali");
-            RSACryptoServiceProvider chiavePrivata = (RSACryptoServiceProvider)new X509Certificate2(rawDataCertificato).PrivateKey;
+            RSACryptoServiceProvider chiavePrivata = (RSACryptoServiceProvider)cert.PrivateKey;
             string sCodFiscCifrato = Campo<string>(form, "_sCodFiscProprietarioCifrato");
             string sPinCifrato = Campo<string>(form, "_sPincodeCifratoInviante");
             Assert.Equal(344, sCodFiscCifrato.Length);
