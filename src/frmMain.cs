@@ -452,7 +452,6 @@ namespace WinFormsAppXMLDocSpesa
         /// </summary>
         private string Base64Stringa_CifraturaRSA(string s)
         {
-            _rsa = new RSACryptoServiceProvider();
             _rsa = (RSACryptoServiceProvider)_cert.PublicKey.Key;
             _rawstring = Encoding.UTF8.GetBytes(s);           
             _encrypted = Encrypt(_rawstring, _rsa.ExportParameters(false));
@@ -634,9 +633,7 @@ namespace WinFormsAppXMLDocSpesa
             // Byte 34 in ASCII is the double quote character.
             byte[] ascii = { 34 };
            
-            char[] asciiChars = new char[1];
-           
-            asciiChars = Encoding.ASCII.GetChars(ascii);
+            char[] asciiChars = Encoding.ASCII.GetChars(ascii);
             _chrDoppioApice = asciiChars[0];
 
 
