@@ -252,13 +252,13 @@ namespace WinFormsAppXMLDocSpesa
 
         private bool LeggiFileParametri()
         {
-            string blnProduzione, blnAccreditata, line;
+            string sProduzione, sAccreditata, line;
             
             try
             {
                 DataEncryptor crypt = new DataEncryptor();
-                blnProduzione = "";
-                blnAccreditata = "";
+                sProduzione = "";
+                sAccreditata = "";
                 // While this flag is false, SalvaParametri writes nothing. Any save requested
                 // while the controls are half loaded therefore cannot overwrite the file with a
                 // mix of old and default values.
@@ -345,15 +345,15 @@ namespace WinFormsAppXMLDocSpesa
                     _sNroPartitaIva_test = DataCrypter.DecryptString(r.ReadLine().TrimEnd(new Char[] { '\0' })).TrimEnd(new Char[] { '\0' });
                     _sPinCode_Test = DataCrypter.DecryptString(r.ReadLine().TrimEnd(new Char[] { '\0' })).TrimEnd(new Char[] { '\0' });
                     _sPincodeCifratoInviante_test = DataCrypter.DecryptString(r.ReadLine().TrimEnd(new Char[] { '\0' })).TrimEnd(new Char[] { '\0' });
-                    blnProduzione = DataCrypter.DecryptString(r.ReadLine().TrimEnd (new Char[] { '\0' })).TrimEnd(new Char[] { '\0' });
-                    blnAccreditata = DataCrypter.DecryptString(r.ReadLine().TrimEnd(new Char[] { '\0' })).TrimEnd(new Char[] { '\0' });
+                    sProduzione = DataCrypter.DecryptString(r.ReadLine().TrimEnd (new Char[] { '\0' })).TrimEnd(new Char[] { '\0' });
+                    sAccreditata = DataCrypter.DecryptString(r.ReadLine().TrimEnd(new Char[] { '\0' })).TrimEnd(new Char[] { '\0' });
                     // The flag goes back to true only after the last line is read. On failure the
                     // catch block restores it instead.
                     _blnFlagSalvataggio = true;
                 }              
                 // These two controls are set after the reader is closed and saving is allowed
                 // again.
-                if (blnAccreditata.Contains("True"))
+                if (sAccreditata.Contains("True"))
                 {
                     chkBoxStrutturaAccreditata.Checked = true;
                 }
@@ -361,7 +361,7 @@ namespace WinFormsAppXMLDocSpesa
                 {
                     chkBoxStrutturaAccreditata.Checked = false;
                 }
-                if (blnProduzione.Contains("True"))
+                if (sProduzione.Contains("True"))
                 {
                     radioBtnProduzione.Checked = true;
                 }
