@@ -630,11 +630,7 @@ namespace WinFormsAppXMLDocSpesa
             }
             _sPathFileLog = Application.StartupPath + @"\MessaggiXMLDocSpesa730.log";
 
-            // Byte 34 in ASCII is the double quote character.
-            byte[] ascii = { 34 };
-           
-            char[] asciiChars = Encoding.ASCII.GetChars(ascii);
-            _chrDoppioApice = asciiChars[0];
+            _chrDoppioApice = '"';
 
 
             _invioServizio730 = new InvioTelematicoSpeseSanitarie730pService();
