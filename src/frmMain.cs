@@ -646,8 +646,8 @@ namespace WinFormsAppXMLDocSpesa
             PopolaComboCodiceRegione();
             // False means the file is missing or could not be fully read; either way the defaults
             // are applied.
-            bool blnFileExist = LeggiFileParametri();
-            if (blnFileExist == false)
+            bool blnParametriLetti = LeggiFileParametri();
+            if (blnParametriLetti == false)
             {
                 InizilizzaCampiEdParametri();
             }
@@ -692,7 +692,7 @@ namespace WinFormsAppXMLDocSpesa
                 ImpostaUrlPerProduzione();               
                 // Stored production credentials are applied only if the parameter file was read
                 // successfully.
-                if (blnFileExist == true)
+                if (blnParametriLetti == true)
                 {
                     ImpostaConfigurazioneEdCredenziali();
                 }
@@ -705,7 +705,7 @@ namespace WinFormsAppXMLDocSpesa
                 ImpostaUrlPerTest();             
                 // Without a parameter file, the test fields take what is currently in the
                 // controls.
-                if (blnFileExist == false)
+                if (blnParametriLetti == false)
                 {
                     ImpostaCredenzialiAmbienteTest();
                 }
